@@ -31,18 +31,26 @@ namespace UnityEngine
 		// loaded scene; then this frame's input is cleared.
 		public static void Frame()
 		{
-			foreach (GameObject g in GameObject.scene.ToArray())
-				foreach (MonoBehaviour behaviour in g.components.OfType<MonoBehaviour>().ToArray())
-				{
-					if (!behaviour.started && Runs(behaviour))
+			Application.inFrame = true;
+			try
+			{
+				foreach (GameObject g in GameObject.scene.ToArray())
+					foreach (MonoBehaviour behaviour in g.components.OfType<MonoBehaviour>().ToArray())
 					{
-						behaviour.started = true;
-						behaviour.Call("Start", null);
+						if (!behaviour.started && Runs(behaviour))
+						{
+							behaviour.started = true;
+							behaviour.Call("Start", null);
+						}
+						if (Runs(behaviour)) behaviour.Call("Update", null);
 					}
-					if (Runs(behaviour)) behaviour.Call("Update", null);
-				}
-			Input.buttonDown = Input.buttonUp = false;
-			Input.keyDown = null;
+			}
+			finally
+			{
+				Application.EndFrame();
+				Input.buttonDown = Input.buttonUp = false;
+				Input.keyDown = null;
+			}
 		}
 
 		static bool Runs(MonoBehaviour behaviour)

@@ -358,7 +358,6 @@ namespace UnityEngine
 			else LoadLevel(index);
 		}
 
-		// Unloads the current scene: its objects leave Find, the raycasts and the frames.
 		public static void LoadLevel(int index)
 		{
 			if (index < 0 || index >= scenes.Length)
@@ -366,8 +365,22 @@ namespace UnityEngine
 				Console.WriteLine("Error: level " + index + " is not in the build list");
 				return;
 			}
+			pending = index;
+			if (!inFrame) EndFrame();
+		}
+
+		internal static bool inFrame;
+		static int pending = -1;
+
+		// A level asked for during a frame loads when the frame ends, as in Unity; loading unloads
+		// the current scene: its objects leave Find, the raycasts and the frames.
+		internal static void EndFrame()
+		{
+			inFrame = false;
+			if (pending < 0) return;
 			GameObject.scene.Clear();
-			loadedLevel = index;
+			loadedLevel = pending;
+			pending = -1;
 		}
 
 		// No store opens here.
