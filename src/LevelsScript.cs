@@ -34,7 +34,7 @@ public class LevelsScript : MonoBehaviour {
 			
 			
 			
-			Application.LoadLevel("menuscene");
+			Application.LoadLevel("ManuScene");
 			
 		}
 		
