@@ -66,13 +66,11 @@ public class Level10 : MonoBehaviour
         }
         if (col.collider.tag == "truckpark6")
         {
-            // The later assignment of true overrides this one, so the first truck ends up
-            // kinematic after this branch.
+            // Control goes back to the first truck, which ends non-kinematic so it can drive.
             truck11.rigidbody.isKinematic = false;
             truck1.gameObject.SetActive(true);
             maincam1.gameObject.SetActive(true);
             truck22.rigidbody.isKinematic = true;   
-            truck11.rigidbody.isKinematic = true;
             maincam2.gameObject.SetActive(false);
             
         }

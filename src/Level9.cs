@@ -58,7 +58,7 @@ public class Level9 : MonoBehaviour
             
         }
 
-        // Control goes back to the first truck; unlike the tenth level, it ends non-kinematic so
+        // Control goes back to the first truck; as in the tenth level, it ends non-kinematic so
         // it can drive.
         if (col.collider.tag == "truckpark5")
         {
