@@ -347,6 +347,8 @@ namespace UnityEngine
 	{
 		// The game's build list, one scene name a line: a level's index is its line.
 		static readonly string[] scenes = File.ReadAllLines(Path.Combine(AppContext.BaseDirectory, "ScenesInBuild.txt"));
+		static int pending = -1;
+		internal static bool inFrame;
 
 		public static int loadedLevel { get; private set; }
 		public static string loadedLevelName { get { return scenes[loadedLevel]; } }
@@ -368,9 +370,6 @@ namespace UnityEngine
 			pending = index;
 			if (!inFrame) EndFrame();
 		}
-
-		internal static bool inFrame;
-		static int pending = -1;
 
 		// A level asked for during a frame loads when the frame ends, as in Unity; loading unloads
 		// the current scene: its objects leave Find, the raycasts and the frames.
