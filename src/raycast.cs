@@ -57,11 +57,11 @@ public class raycast : MonoBehaviour {
 		
 		
 		
-		Vector3 fwd1 = transform.TransformDirection(Vector3.down);
-		Debug.DrawRay(transform.position,fwd1,Color.red);
+		Vector3 down = transform.TransformDirection(Vector3.down);
+		Debug.DrawRay(transform.position,down,Color.red);
 		// The downward ray reaches 4.2 units. Pad tags only count when the hit collider is named
 		// "Terrain" or "Plane".
-		if(Physics.Raycast(transform.position,fwd1,out hit,4.2f)){
+		if(Physics.Raycast(transform.position,down,out hit,4.2f)){
 			
 			if(hit.collider.name =="Terrain" || hit.collider.name == "Plane" ){
 				

@@ -28,10 +28,10 @@ public class raycast9 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		Vector3 fwd1 = transform.TransformDirection(Vector3.down);
-		Debug.DrawRay(transform.position,fwd1,Color.red);
+		Vector3 down = transform.TransformDirection(Vector3.down);
+		Debug.DrawRay(transform.position,down,Color.red);
 		// Same 4.2-unit reach and Terrain/Plane name check as raycast.
-		if(Physics.Raycast(transform.position,fwd1,out hit,4.2f)){
+		if(Physics.Raycast(transform.position,down,out hit,4.2f)){
 			
 			if(hit.collider.name =="Terrain" || hit.collider.name == "Plane" ){
 				
