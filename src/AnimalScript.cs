@@ -14,7 +14,7 @@ public class AnimalScript : MonoBehaviour
 	bool islook;
 	public int StepCount;
 	RaycastHit hit;
-	Vector3 forwrd;
+	Vector3 forward;
 	void Start () 
 	{
 	
@@ -53,8 +53,8 @@ public class AnimalScript : MonoBehaviour
 
 		
 		
-		forwrd= transform.TransformDirection(Vector3.forward);
-		if(Physics.Raycast (transform.position,forwrd,out hit,0.2f))
+		forward= transform.TransformDirection(Vector3.forward);
+		if(Physics.Raycast (transform.position,forward,out hit,0.2f))
 		
 		{
 			if(hit.collider.name=="Cube")
