@@ -16,12 +16,12 @@ public class GAMEStates : MonoBehaviour
 	public static bool ispauseActive;
 	bool isfail;
 	bool iscom;
-	int counter1;
+	int ended;
 	
 	void Start()
 	{
 		ispauseActive=false;
-		counter1=0;
+		ended=0;
 	}
 	void Update()
 	{
@@ -66,9 +66,9 @@ public class GAMEStates : MonoBehaviour
 		
 	}
 
-	public void ispause(bool a)
+	public void ispause(bool paused)
 	{
-		if(a)
+		if(paused)
 		{
 			butttons.SetActive(false);
 			pause.SetActive(true);
@@ -84,14 +84,14 @@ public class GAMEStates : MonoBehaviour
 	}
 	public void isfailed()
 	{
-		// counter1 makes fail and finish one-shot per scene, so whichever comes first wins.
-		if(counter1==0)
+		// ended makes fail and finish one-shot per scene, so whichever comes first wins.
+		if(ended==0)
 			
 		{
 			
 			butttons.SetActive(false);
 			
-			counter1=1;
+			ended=1;
 			isfail=true;
 			ispauseActive=true;
 			failed.SetActive(true);
@@ -102,7 +102,7 @@ public class GAMEStates : MonoBehaviour
 	public void isfinish()
 	{
 		
-		if(counter1==0)
+		if(ended==0)
 			
 		{
 			// "opl" holds the highest finished build index and only ever rises. Example: finishing
@@ -115,7 +115,7 @@ public class GAMEStates : MonoBehaviour
 				
 				
 			}
-			counter1=1;
+			ended=1;
 			iscom=true;
 			butttons.SetActive(false);
 			ispauseActive=true;
