@@ -81,15 +81,15 @@ public class ButtonsRaycasting : MonoBehaviour
 		
 	}
 	
-	void ButtonSelector(string go,bool a)
+	void ButtonSelector(string buttonName,bool pressed)
 	{
 
 		// Finds the first object with the hit collider's name, which may not be the one hit.
-		SpriteRenderer s = GameObject.Find(go).GetComponent<SpriteRenderer>();
+		SpriteRenderer s = GameObject.Find(buttonName).GetComponent<SpriteRenderer>();
 
 		if(s!=null)
 		{
-			if(a==true)
+			if(pressed==true)
 			{
 				
 				s.color=Color.gray;

@@ -146,13 +146,13 @@ public class LevelsScript : MonoBehaviour {
 		
 	}
 
-	void ButtonSelector(string go,bool a)
+	void ButtonSelector(string buttonName,bool pressed)
 	{
 		
 		
 		// Every collider the ray can hit must carry a SpriteRenderer here.
-		SpriteRenderer s = GameObject.Find(go).GetComponent<SpriteRenderer>();
-		if(a==true)
+		SpriteRenderer s = GameObject.Find(buttonName).GetComponent<SpriteRenderer>();
+		if(pressed==true)
 		{
 			
 			s.color=Color.gray;

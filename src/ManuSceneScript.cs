@@ -62,14 +62,14 @@ public class ManuSceneScript : MonoBehaviour {
 		
 	}
 	
-	void ButtonSelector(string go,bool a)
+	void ButtonSelector(string buttonName,bool pressed)
 	{
-		SpriteRenderer s = GameObject.Find(go).GetComponent<SpriteRenderer>();
+		SpriteRenderer s = GameObject.Find(buttonName).GetComponent<SpriteRenderer>();
 		
 		
 		if(s!=null)
 		{
-		if(a==true)
+		if(pressed==true)
 		{
 
 			s.color=Color.gray;
