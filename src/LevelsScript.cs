@@ -10,12 +10,12 @@ public class LevelsScript : MonoBehaviour {
 	RaycastHit hit;
 	// Use this for initialization
 	void Start () {
-		int a=PlayerPrefs.GetInt("opl");
+		int opl=PlayerPrefs.GetInt("opl");
 		
 		
 		// Enables indices 0 through opl, capped at the array length. Example: opl 3 enables
 		// levels[0] to levels[3]. With no saved key, GetInt gives 0 and only the first is enabled.
-		for(int i=0;i<=a && i<levels.Length;i++)
+		for(int i=0;i<=opl && i<levels.Length;i++)
 		{
 			levels[i].GetComponent<SpriteRenderer>().color=Color.white;
 			levels[i].GetComponent<BoxCollider>().enabled=true;
