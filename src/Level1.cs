@@ -29,8 +29,8 @@ public class Level1 : MonoBehaviour
 
     void OnTriggerEnter(Collider col)
     {
-        // Every tag check is a separate if, so a collider whose tag matched two branches would
-        // never happen, but each entry still runs at most one branch.
+        // Every tag check is a separate if; a collider carries one tag, so each entry runs at
+        // most one branch.
         if (col.collider.tag == "dethzone")
         {
             print("faild");
